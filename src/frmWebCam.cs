@@ -76,7 +76,7 @@ namespace WebCam
                         cmbResolucao.Items.Add(v.FrameSize.Width.ToString() + "x" + v.FrameSize.Height.ToString());
                     }
 
-                    // Raises cmbResolucao_SelectedIndexChanged, which stores 0 and restarts the
+                    // Raises cmbResolucao_SelectedIndexChanged, which stores the index and restarts the
                     // device. An out-of-range index throws and returns false.
                     cmbResolucao.SelectedIndex = Utils.ResolucaoPadrao();
                     // The combo items follow VideoCapabilities order, so the same index picks the
@@ -165,7 +165,7 @@ namespace WebCam
 
         private void cmbResolucao_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Utils.SalvarResolucaoPadrao(0);
+            Utils.SalvarResolucaoPadrao(cmbResolucao.SelectedIndex);
             // The new resolution takes effect only after the restart.
             videoSource.VideoResolution = videoSource.VideoCapabilities[cmbResolucao.SelectedIndex];
             videoSource.Stop();
@@ -174,8 +174,10 @@ namespace WebCam
 
         public void Finalizar()
         {
-            // Stop waits for the capture thread to end.
-            videoSource.Stop();
+            // Stop waits for the capture thread to end. Closing the form has already signalled the
+            // running device to stop and set it to null.
+            if (videoSource != null)
+                videoSource.Stop();
             videoSource = null;
         }
     }
