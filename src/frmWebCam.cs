@@ -76,8 +76,8 @@ namespace WebCam
                         cmbResolucao.Items.Add(v.FrameSize.Width.ToString() + "x" + v.FrameSize.Height.ToString());
                     }
 
-                    // Raises cmbResolucao_SelectedIndexChanged, which stores the index and restarts the
-                    // device. An out-of-range index throws and returns false.
+                    // Raises cmbResolucao_SelectedIndexChanged, which stores the index and restarts
+                    // the device. An out-of-range index throws and returns false.
                     cmbResolucao.SelectedIndex = Utils.ResolucaoPadrao();
                     // The combo items follow VideoCapabilities order, so the same index picks the
                     // same capability.
