@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Threading;
 using AForge.Video;
 using AForge.Video.DirectShow;
 using System.Windows.Forms;
@@ -11,6 +12,8 @@ namespace WebCam
         #region Private fields
         PictureBox pic = null;
         VideoCaptureDevice videoSource;
+        // The form's thread, where the frames are shown.
+        SynchronizationContext contexto;
 
         #endregion Private fields
 
@@ -23,6 +26,7 @@ namespace WebCam
             this.InitializeComponent();
 
             pic = p;
+            contexto = SynchronizationContext.Current;
             this.lblCamera.Text = strcamera;
             this.LblResolucao.Text = strresolucao;
             this.btoOk.Text = strOK;
@@ -100,10 +104,17 @@ namespace WebCam
         private void videoSource_NewFrame(object sender, NewFrameEventArgs e)
         {
             // Runs on the capture thread. AForge reuses the frame after the handler returns, so it
-            // is cloned.
+            // is cloned, and it is shown on the form's thread.
             System.Drawing.Bitmap bitmap = (Bitmap)e.Frame.Clone();
 
-            picCapture.Image = bitmap;
+            contexto.Post(delegate
+            {
+                Image anterior = picCapture.Image;
+                picCapture.Image = bitmap;
+                // The frame that OK handed on to pic is the caller's.
+                if (anterior != null && anterior != pic.Image)
+                    anterior.Dispose();
+            }, null);
         }
 
         /// <summary>
@@ -133,7 +144,7 @@ namespace WebCam
             // salva a camera padrão
             Utils.SalvarCameraPadrao(cmbCameras.SelectedIndex);
             Utils.SalvarResolucaoPadrao(cmbResolucao.SelectedIndex);
-            // Setting DialogResult closes the modal dialog, and FormClosing then stops the device.
+            // Setting DialogResult closes the modal dialog, and OnClosed then stops the device.
             DialogResult = DialogResult.OK;
         }
 
@@ -144,8 +155,8 @@ namespace WebCam
 
         private void frmWebCam_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Stops the device on every close path, including the OK and title-bar close paths.
-            this.OnClosed(e);
+            // The form calls OnClosed, which stops the device, once a close goes ahead, on every
+            // close path, including the OK and title-bar close paths.
         }
 
         private void frmWebCam_Activated(object sender, EventArgs e)

@@ -17,7 +17,15 @@ namespace WebCam.Tests
         public CamTests()
         {
             Environment.SetEnvironmentVariable("WEBCAM_CAMERAS", "Camera 1;Camera 2");
+            // A control set from the capture thread then throws there.
+            Control.CheckForIllegalCrossThreadCalls = true;
         }
+
+        /// <summary>
+        /// The frame that Dirigir saw when it made its choice, and how often the dialog raised Closed.
+        /// </summary>
+        static Image visto;
+        static int fechados;
 
         [Fact]
         public void ExisteCamera_SoComCameras()
@@ -34,7 +42,10 @@ namespace WebCam.Tests
             Bitmap foto = Foto(Dirigir(() => BuscarFoto(cam), -1, -1, "btoOk"));
             Assert.Equal(new Size(640, 480), foto.Size);
             Cor(Color.SteelBlue, foto);
+            // A frame that was shown and replaced is disposed.
+            Assert.Throws<ArgumentException>(() => visto.Width);
             Assert.Null(Dirigir(() => BuscarFoto(cam), -1, -1, "btoSair"));
+            Assert.Equal(1, fechados);
         }
 
         [Fact]
@@ -103,7 +114,8 @@ namespace WebCam.Tests
         /// </summary>
         static T Dirigir<T>(Func<T> chamada, int camera, int resolucao, string botao)
         {
-            Image visto = null;
+            visto = null;
+            fechados = 0;
             bool escolhido = false;
             int espera = 0;
             Timer timer = new Timer { Interval = 100 };
@@ -126,6 +138,7 @@ namespace WebCam.Tests
                     return;
                 }
                 timer.Stop();
+                form.Closed += delegate { fechados++; };
                 ((Button)form.Controls.Find(botao, true)[0]).PerformClick();
             };
             timer.Start();
