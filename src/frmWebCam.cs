@@ -73,9 +73,8 @@ namespace WebCam
                 if (videoSource != null)
                 {
                     videoSource.NewFrame += new NewFrameEventHandler(videoSource_NewFrame);
-                    var videoCaptureDevice = videoSource.VideoCapabilities;
                     cmbResolucao.Items.Clear();
-                    foreach (VideoCapabilities v in videoCaptureDevice)
+                    foreach (VideoCapabilities v in videoSource.VideoCapabilities)
                     {
                         cmbResolucao.Items.Add(v.FrameSize.Width.ToString() + "x" + v.FrameSize.Height.ToString());
                     }
