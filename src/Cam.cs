@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Imaging;
-using WebCam;
 using System.IO;
 using System.Runtime.InteropServices;
 

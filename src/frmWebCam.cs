@@ -104,7 +104,7 @@ namespace WebCam
         {
             // Runs on the capture thread. AForge reuses the frame after the handler returns, so it
             // is cloned, and it is shown on the form's thread.
-            System.Drawing.Bitmap bitmap = (Bitmap)e.Frame.Clone();
+            Bitmap bitmap = (Bitmap)e.Frame.Clone();
 
             contexto.Post(delegate
             {
